@@ -10,7 +10,6 @@ using System.Data;
 using WpfApplication1.ServiceReference1;
 using System.ServiceModel;
 using System.Diagnostics;
-using Evlavo.utility;
 using System.Net;
 using System.Net.NetworkInformation;
 
@@ -54,6 +53,8 @@ namespace Evlavo
         {
           
             InitializeComponent();
+            frm_FunTar.MenuForm = this;
+            frmTriplefun.MenuForm = this;
             ImageLoadMenu();
             this.Loaded += new RoutedEventHandler(MenuScreen_Loaded);
             this.ContentRendered += new EventHandler(MenuScreen_ContentRendered);
@@ -746,6 +747,7 @@ namespace Evlavo
         private void GetPointTranferWindow()
         {
             pointtrfer Pointtrnsfer = new pointtrfer();
+            Pointtrnsfer.MenuForm = this;
             Pointtrnsfer.ShowDialog();           
             Pointtrnsfer.Focus();
             GetTrans();
@@ -1243,6 +1245,7 @@ namespace Evlavo
                 Evlavo.App_Code.ClassSession.OldId = Evlavo.App_Code.ClassSession.Uname;
                 Evlavo.App_Code.ClassSession.Uname = "LogOut";
                 this.Visibility = Visibility.Hidden;
+                this.MainForm.Show();
             }
             catch (System.Exception ex)
             {
@@ -1346,6 +1349,7 @@ namespace Evlavo
                 frmAndarBahar.Close();
 
                 frm_FunTar = new funtarget2();
+                frm_FunTar.MenuForm = this;
                 // Each recreated window is shown modally, so the next one opens only after the
                 // previous one closes.
                 frm_FunTar.ShowDialog();
@@ -1354,6 +1358,7 @@ namespace Evlavo
                 frm_Funrul.ShowDialog();
 
                 frmTriplefun = new TripleFun();
+                frmTriplefun.MenuForm = this;
                 frmTriplefun.ShowDialog();
 
                 frmAndarBahar = new AndarBahar();

@@ -23,6 +23,8 @@ namespace Evlavo
         public funtarget2()
         {
             InitializeComponent();
+            sbWheel = (Storyboard)wheel.FindResource("sbWheel");
+            daWheel = (DoubleAnimation)sbWheel.Children[0];
             InitializeControl();
             val_score = 0;
             sessionId = 0;
@@ -276,6 +278,8 @@ namespace Evlavo
         
         Storyboard sbtitle;
         Storyboard sbstar;
+        Storyboard sbWheel;
+        DoubleAnimation daWheel;
         int b_count = 0;
         int WinAmount = 0;
         
