@@ -6,8 +6,6 @@ using System.ServiceModel;
 using System.Windows.Threading;
 using System.Threading;
 using WpfApplication1.ServiceReference1;
-using DataException;
-using ErrorLog;
 using Evlavo.App_Code;
 using Evlavo.Models;
 using System.Net.NetworkInformation;
@@ -50,8 +48,6 @@ namespace Evlavo
         private bool flagupbetok = false;
         private bool flagTextBetInput = false;
 
-
-        MessageRecievedDelegate ba;
 
         /// <summary>
         /// GameRoundID is sent with every submission from the worker thread, so it must hold the
@@ -1515,7 +1511,7 @@ namespace Evlavo
             // touches window controls must marshal back through the Dispatcher itself. The
             // delegate must be assigned before any bet is confirmed, or this line fails on the
             // worker thread.
-            ba(this, new StringEventArgs(retVal.ToString()));
+            MessageRecieved(this, new StringEventArgs(retVal.ToString()));
         }
 
         #region FunBetOk

@@ -9,7 +9,6 @@ using System.Security.Permissions;
 using System.Net.NetworkInformation;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Ayaz;
 using System.Windows.Forms;
 namespace Evlavo
 {

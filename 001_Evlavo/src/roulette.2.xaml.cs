@@ -7,11 +7,8 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Media;
 using WpfApplication1.ServiceReference1;
-using roul_fortune.Game_page;
 using Evlavo.App_Code;
 using Evlavo;
-using WapEvlavo;
-using EvlavoForm;
 using OutlineText;
 
 namespace Evlavo

@@ -3,14 +3,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Threading;
-using LarsWilkeDigital.Fx;
 using System.Media;
 using System.Windows.Forms;
 using System.Windows.Controls.Primitives;
 using System.ServiceModel;
 using System.Windows.Interop;
-using LarsWilkeDigital.Controls;
-using Evlavo.Common;
 using Evlavo.App_Code;
 using System.ServiceModel.Channels;
 using Evlavo.Models;
@@ -21,7 +18,6 @@ using System.Security.Authentication;
 using System.Net.Sockets;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using Evlavo.Logs;
 using System.Collections.Concurrent;
 using System.Timers;
 
@@ -153,7 +149,7 @@ namespace Evlavo
         {
             // On the UI thread this method restarts itself on a new background thread and returns
             // at once, so the blocking retries and one-second sleeps below never freeze the
-            // window. The result reaches callers only through the bd event.
+            // window. The result reaches callers only through the ResDrawidRecieved event.
             if (this.Dispatcher.Thread == Thread.CurrentThread)
             {
                 Thread t = new Thread(new ThreadStart(funGetDrawNo));
@@ -175,8 +171,8 @@ namespace Evlavo
                      drawNo = client.GetNoRuelte(ClassSession.Designation, ClassSession.SessionId);
                    
                     // "LOU" is stored as the session id and the close button is updated, but the
-                    // loop still ends here because "LOU" is not "ERROR", so "LOU" is also what bd
-                    // receives.
+                    // loop still ends here because "LOU" is not "ERROR", so "LOU" is also what
+                    // ResDrawidRecieved receives.
                     if (drawNo == "LOU")
                     {
                         Evlavo.App_Code.ClassSession.SessionId = "LOU";
@@ -225,9 +221,9 @@ namespace Evlavo
 
             }
 
-            // bd is raised on the background thread started above, so any handler that touches WPF
-            // controls has to marshal back through the Dispatcher.
-            bd(this, new StringEventArgs(drawNo.ToString()));
+            // ResDrawidRecieved is raised on the background thread started above, so any handler
+            // that touches WPF controls has to marshal back through the Dispatcher.
+            ResDrawidRecieved(this, new StringEventArgs(drawNo.ToString()));
         }
        
      

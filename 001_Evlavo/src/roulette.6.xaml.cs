@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using OutlineTextControl;
 using System.Data.SqlClient;
 using System.ServiceModel;
 using System.Threading;

@@ -1127,9 +1127,9 @@ namespace Evlavo
                 }
                 break;
             }
-            // Raises bb with "OK" after a "1" reply, or "ERROR" once the retries are used up. It
-            // fires on the worker thread, not on the UI thread.
-            this.bb(this, new StringEventArgs(Res.ToString()));
+            // Raises ResponceRecieved with "OK" after a "1" reply, or "ERROR" once the retries are
+            // used up. It fires on the worker thread, not on the UI thread.
+            this.ResponceRecieved(this, new StringEventArgs(Res.ToString()));
         }
     }
 }

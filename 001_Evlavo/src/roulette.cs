@@ -7,29 +7,16 @@ namespace Evlavo
 {
     public partial class roulette : Window
     {
-        const double Min_balance = 0.9999999;
-        const int MaxBet = 5000;
         public roulette MenuForm;
 
-        /// <summary>
-        /// Unassigned int fields start at zero, so a winning number of 0 can't be told apart from
-        /// one never set.
-        /// </summary>
-        private int winningnumber;
         private int randomnumber;
-        private int winningvalue;
-        private int BetMultipleAmtIndex;
 
         private bool outputnoglow = false;
         private bool betglow = false;
         private bool btntakeglow = false;
         private bool previousbetglow = false;
-        private bool flagpreviousbet = false; // Indicates for previous bet
         private bool flagAutoBet = false;
-        public double val_score;
-        private bool flag_bet = false;
 
-        Canvas parentCanvas;
         private int k;
         private int j;
         private int round;
@@ -37,19 +24,14 @@ namespace Evlavo
         private RotateTransform rt;
 
         double counterwheel;
-        int totalbet;
-        int m_totprevbet;
         bool flagtake;
-        private bool flagBetOk;
         private bool chktaketransfer;
         private bool flagchktakego;
-        private bool flagupbetok;
         int m_FastBet;
         bool FlagFastBet;
         bool bet_accept;
         private bool flagClockGlow;
         private bool flagwheelrotation;
-        private bool flagTextBetInput;
         private int WheelTime;
         private int lastWinNo;
         private int lastWinValue;
@@ -64,6 +46,10 @@ namespace Evlavo
         private int b_count;
         private int WinAmount;
 
+        public delegate void CalclateRecievedDelegate(object sender, Models.StringEventArgs e);
+        public delegate void MessageRecievedDelegate(object sender, Models.StringEventArgs e);
+        public delegate void ResponceRecievedDelegate(object sender, Models.StringEventArgs e);
+        public delegate void ResDrawidRecievedDelegate(object sender, Models.StringEventArgs e);
         /// <summary>
         /// These events report calculations, messages, server responses and draw round numbers to
         /// the rest of the program. Each stays null until a handler subscribes.
@@ -72,8 +58,6 @@ namespace Evlavo
         public event MessageRecievedDelegate MessageRecieved;
         public event ResponceRecievedDelegate ResponceRecieved;
         public event ResDrawidRecievedDelegate ResDrawidRecieved;
-
-        private int GameRoundID;
 
         int roundcount = 0;
         int roundcount1 = 0;

@@ -221,7 +221,7 @@ namespace Evlavo
             // before any control is touched.
             if (this.Dispatcher.Thread != System.Threading.Thread.CurrentThread)
             {
-                this.Dispatcher.BeginInvoke(new ResDrawidRecievedDelegate(bd.Invoke), sender, eventArgs);
+                this.Dispatcher.BeginInvoke(new ResDrawidRecievedDelegate(ResDrawidRecieved.Invoke), sender, eventArgs);
                 return;
             }
             string strOutput = string.Empty;
@@ -284,7 +284,7 @@ namespace Evlavo
         {
             if (this.Dispatcher.Thread != System.Threading.Thread.CurrentThread)
             {
-                this.Dispatcher.BeginInvoke(new ResponceRecievedDelegate(bb.Invoke), sender, eventArgs);
+                this.Dispatcher.BeginInvoke(new ResponceRecievedDelegate(ResponceRecieved.Invoke), sender, eventArgs);
                 return;
             }
             string strOutput = string.Empty;
@@ -314,7 +314,7 @@ namespace Evlavo
         {
             if (this.Dispatcher.Thread != System.Threading.Thread.CurrentThread)
             {
-                this.Dispatcher.BeginInvoke(new CalclateRecievedDelegate(ba.Invoke), sender, eventArgs);
+                this.Dispatcher.BeginInvoke(new CalclateRecievedDelegate(MessageRecieved.Invoke), sender, eventArgs);
                 return;
             }
         }
@@ -322,7 +322,7 @@ namespace Evlavo
         {
             if (this.Dispatcher.Thread != System.Threading.Thread.CurrentThread)
             {
-                this.Dispatcher.BeginInvoke(new MessageRecievedDelegate(ba.Invoke), sender, eventArgs);
+                this.Dispatcher.BeginInvoke(new MessageRecievedDelegate(MessageRecieved.Invoke), sender, eventArgs);
                 return;
             }
             string strOutput = string.Empty;
