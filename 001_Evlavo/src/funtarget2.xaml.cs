@@ -445,7 +445,7 @@ namespace Evlavo
                     {
                         timer = 0;
                     }
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Absolute));
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Relative));
                 }
                 if (toangle == 360)
                 {
@@ -2465,11 +2465,11 @@ namespace Evlavo
             switch (j)
             {
                 case 1:
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Absolute)); break;
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Relative)); break;
                 case 2:
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Absolute)); break;
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Relative)); break;
                 case 3:
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Absolute)); break;
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Relative)); break;
             }
             isincompletegame = true;
             switch (i)
@@ -2698,7 +2698,7 @@ namespace Evlavo
                 getWinningPosition();
                 if (logoOutput == 1)
                 {
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[0], UriKind.Absolute));
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[0], UriKind.Relative));
                 }
                 else
                 {
@@ -2707,11 +2707,11 @@ namespace Evlavo
                     switch (i)
                     {
                         case 1:
-                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Absolute)); break;
+                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Relative)); break;
                         case 2:
-                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Absolute)); break;
+                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Relative)); break;
                         case 3:
-                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Absolute)); break;
+                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Relative)); break;
                     }
                 }
                 isincompletegame = true;
@@ -3256,7 +3256,7 @@ namespace Evlavo
                         {
                             timer = 0;
                         }
-                        imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Absolute));
+                        imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Relative));
                     }
                     if (toangle == 360)
                     {
