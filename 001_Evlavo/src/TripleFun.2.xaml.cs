@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
+using System.Windows.Media.Imaging;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using System.Windows.Documents;
@@ -467,6 +468,105 @@ namespace Evlavo
                 
                
             }
+        }
+
+        /// <summary>
+        /// Points every sound player, image and logo frame at its file under the local install
+        /// folder. On a failure it shows the error on the menu, closes the window and returns false.
+        /// </summary>
+        private bool funLoadImages()
+        {
+            try
+            {
+                wheelStart.SoundLocation = @"c:\EvlavoClient\TripleFunImages\Sounds\wheelStart.wav";
+                wheelEnd.SoundLocation = @"c:\EvlavoClient\TripleFunImages\Sounds\wheelEnd.wav";
+                take.SoundLocation = @"c:\EvlavoClient\TripleFunImages\Sounds\take.wav";
+                takeEnd.SoundLocation = @"c:\EvlavoClient\TripleFunImages\Sounds\takeEnd.wav";
+                Betsound.SoundLocation = @"c:\EvlavoClient\TripleFunImages\Sounds\bet.wav";
+                timesound.SoundLocation = @"c:\EvlavoClient\TripleFunImages\Sounds\time.wav";
+                Coinsound.SoundLocation = @"c:\EvlavoClient\TripleFunImages\Sounds\coin.wav";
+
+                // Logo frames, turned by LogoRotate_Tick
+                for (int i = 0; i < 10; i++)
+                {
+                    strLogoPath[i] = @"c:\EvlavoClient\TripleFunImages\Logo" + i + ".jpg";
+                }
+                BgLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[0]));
+                LogoImg0.Source = new BitmapImage(new Uri(strLogoPath[0]));
+                LogoImg1.Source = new BitmapImage(new Uri(strLogoPath[1]));
+                LogoImg2.Source = new BitmapImage(new Uri(strLogoPath[2]));
+                LogoImg3.Source = new BitmapImage(new Uri(strLogoPath[3]));
+                LogoImg4.Source = new BitmapImage(new Uri(strLogoPath[4]));
+                LogoImg5.Source = new BitmapImage(new Uri(strLogoPath[5]));
+                LogoImg6.Source = new BitmapImage(new Uri(strLogoPath[6]));
+                LogoImg7.Source = new BitmapImage(new Uri(strLogoPath[7]));
+                LogoImg8.Source = new BitmapImage(new Uri(strLogoPath[8]));
+                LogoImg9.Source = new BitmapImage(new Uri(strLogoPath[9]));
+
+                bg.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Bg.jpg"));
+                Title_Bg_1.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Title-Bg1.png"));
+                Title_Bg_2.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Title-Bg2.png"));
+                Triplefun_text.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Title.png"));
+                image.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Star.png"));
+
+                // Wheels
+                Wheel1.ImageSource = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Wheel1.png"));
+                Wheel2.ImageSource = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Wheel2.png"));
+                Wheel3.ImageSource = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Wheel3.png"));
+                SphericalBg1.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\SphericalBg1.png"));
+                SphericalBg2.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\SphericalBg2.png"));
+                ImgWheelGlow1.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\WheelGlow1.png"));
+                ImgWheelGlow2.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\WheelGlow2.png"));
+                ImgTimeGlow.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\TimeGlow.jpg"));
+
+                // Triple tabs and their border, lines 1 to 4 blue and 5 to 8 red
+                imgTabGlowLine1.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\BlueLine.png"));
+                imgTabGlowLine2.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\BlueLine.png"));
+                imgTabGlowLine3.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\BlueLine.png"));
+                imgTabGlowLine4.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\BlueLine.png"));
+                imgTabGlowLine5.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\RedLine.png"));
+                imgTabGlowLine6.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\RedLine.png"));
+                imgTabGlowLine7.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\RedLine.png"));
+                imgTabGlowLine8.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\RedLine.png"));
+
+                // Tab glows and the row, column and all-bet marks of both boards
+                for (int i = 0; i < 10; i++)
+                {
+                    imgTripleBetTab[i].Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\TabGlow.png"));
+                    imgDoubleRowBet[i].Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\VertBet.png"));
+                    imgDoubleColumnBet[i].Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\HorzBet.png"));
+                    imgTripleRowBet[i].Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\VertBet.png"));
+                    imgTripleColumnBet[i].Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\HorzBet.png"));
+                }
+                ImgAllBet.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\AllBet.png"));
+
+                // Coins
+                ImgGlowCoin1.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\oneCoin.jpg"));
+                ImgGlowCoin5.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\fiveCoin.jpg"));
+                ImgGlowCoin10.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\tenCoin.jpg"));
+                ImgGlowCoin50.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\fiftyCoin.jpg"));
+                ImgGlowCoin100.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\hundredCoin.jpg"));
+                ImgGlowCoin500.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\fiveHundredCoin.jpg"));
+                ImgGlowCoin1000.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\thousandCoin.jpg"));
+                ImgGlowCoin5000.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\fiveThousandCoin.jpg"));
+
+                // Buttons
+                btnBet.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\BetOk.jpg"));
+                btnBetGlow.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\BetOk_Glow.jpg"));
+                btnPreBet.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\PrevBet.jpg"));
+                btnPreBetGlow.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\PrevBetGlow.jpg"));
+                btnCancelBet.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Cancel-Bet.png"));
+                btnCancelBetGlow.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Cancel-Bet-Glow.png"));
+                btnTakeGlow.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Take_Glow.jpg"));
+                btnExitGlow.Source = new BitmapImage(new Uri(@"c:\EvlavoClient\TripleFunImages\Exit_Glow.jpg"));
+            }
+            catch (Exception ex)
+            {
+                MenuForm.menumsg.Text = ex.Message.ToString();
+                Close();
+                return false;
+            }
+            return true;
         }
         #endregion "load Event"------
 

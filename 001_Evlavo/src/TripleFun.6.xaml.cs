@@ -9,7 +9,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Media.Animation;
 
 using WpfApplication1.ServiceReference1;
-using OutlineTextControl;
 using Evlavo.App_Code;
 // Main Block Of Triplefun Game
 namespace Evlavo

@@ -563,6 +563,203 @@ namespace Evlavo
                 }
             }
         }
+        /// <summary>
+        /// Right-button mirror of MouseLBDownOnSingleBet: under the same gate it sets position 1
+        /// and cancels at once instead of arming Timer_Bet.
+        /// </summary>
+        private void MouseRBDownOnSingleBet(double X, double Y)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                if (X > SingleBet_X[i] && X < (SingleBet_X[i] + SingleBet_W) && Y > SingleBet_Y && Y < (SingleBet_Y + SingleBet_H))
+                {
+                    if (!(g_bBetDataToServer) && !g_bBetTimeOver && !(flagwheelrotation) && g_iMainTime > 10)
+                    {
+                        g_iBetPosition = 1;
+                        UpdateCancelBetData();
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Right-button mirror of MouseLBDownDoubleBet: cell, row strip and column strip give
+        /// positions 2, 21 and 22.
+        /// </summary>
+        private void MouseRBDownDoubleBet(double X, double Y)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    if (X >= DoubleBet_X[j] && X <= (DoubleBet_X[j] + DoubleBet_W) && Y >= DoubleBet_Y[i] && Y <= (DoubleBet_Y[i] + DoubleBet_H))
+                    {
+                        if (!(g_bBetDataToServer) && !g_bBetTimeOver && g_iMainTime > 10)
+                        {
+                            g_iBetPosition = 2;
+                            UpdateCancelBetData();
+                        }
+                    }
+                    else if (X >= DoubleBetRow_X && X <= (DoubleBetRow_X + DoubleBetRow_W) && Y >= DoubleBet_Y[j] && Y <= (DoubleBet_Y[j] + DoubleBetRow_H))
+                    {
+                        if (!(g_bBetDataToServer) && !g_bBetTimeOver && g_iMainTime > 10)
+                        {
+                            g_iBetPosition = 21;
+                            UpdateCancelBetData();
+                        }
+                    }
+                    else if (X >= DoubleBet_X[j] && X <= (DoubleBet_X[j] + DoubleBetColumn_W) && Y >= DoubleBetColumn_Y && Y <= (DoubleBetColumn_Y + DoubleBetColumn_H))
+                    {
+                        if (!(g_bBetDataToServer) && !g_bBetTimeOver && g_iMainTime > 10)
+                        {
+                            g_iBetPosition = 22;
+                            UpdateCancelBetData();
+                        }
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Right-button mirror of MouseLBDownTripleBet: cell, row strip and column strip give
+        /// positions 3, 31 and 32.
+        /// </summary>
+        private void MouseRBDownTripleBet(double X, double Y)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    if (X >= TripleBet_X[j] && X <= (TripleBet_X[j] + TripleBet_W) && Y >= TripleBet_Y[i] && Y <= (TripleBet_Y[i] + TripleBet_H))
+                    {
+                        if (!(g_bBetDataToServer) && !g_bBetTimeOver && g_iMainTime > 10)
+                        {
+                            g_iBetPosition = 3;
+                            UpdateCancelBetData();
+                        }
+                    }
+                    else if (X >= TripleBetRow_X && X <= (TripleBetRow_X + TripleBetRow_W) && Y >= TripleBet_Y[j] && Y <= (TripleBet_Y[j] + TripleBetRow_H))
+                    {
+                        if (!(g_bBetDataToServer) && !g_bBetTimeOver && g_iMainTime > 10)
+                        {
+                            g_iBetPosition = 31;
+                            UpdateCancelBetData();
+                        }
+                    }
+                    else if (X >= TripleBet_X[j] && X <= (TripleBet_X[j] + TripleBetColumn_W) && Y >= TripleBetColumn_Y && Y <= (TripleBetColumn_Y + TripleBetColumn_H))
+                    {
+                        if (!(g_bBetDataToServer) && !g_bBetTimeOver && g_iMainTime > 10)
+                        {
+                            g_iBetPosition = 32;
+                            UpdateCancelBetData();
+                        }
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Cancels only the triple cell under the last right-click position, with the same strict
+        /// bounds as CancelDoubleBetData.
+        /// </summary>
+        private void CancelTripleBetData()
+        {
+            double p_X_cord = X_cord;
+            double p_Y_cord = Y_cord;
+
+            for (int i = 0; i < 10; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    if (p_X_cord > TripleBet_X[j] && p_X_cord < TripleBet_X[j] + TripleBet_W && p_Y_cord > TripleBet_Y[i] && p_Y_cord < TripleBet_Y[i] + TripleBet_H)
+                    {
+                        TripleBetDataCancel(i, j);
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Refunds the stake on double cell [i, j], as CancelSingleBetData does for a single cell.
+        /// An empty cell changes nothing.
+        /// </summary>
+        private void DoubleBetDataCancel(int i, int j)
+        {
+            double p_dCreditPoints = g_dCreditPoints;
+            if (DoubleBet[i, j] > 0)
+            {
+                g_iTotalBet -= DoubleBet[i, j];
+                p_dCreditPoints += DoubleBet[i, j];
+                g_dCreditPoints = p_dCreditPoints;
+                txtScore.Text = string.Format("{0:f2}", g_dCreditPoints);
+                DoubleBet[i, j] = 0;
+                txtDBet[i, j].Text = Convert.ToString(DoubleBet[i, j]);
+                txtTotalBet.Text = Convert.ToString(g_iTotalBet);
+            }
+        }
+        /// <summary>
+        /// Refunds the stake on triple cell [i, j] of the tab now selected, the undo of
+        /// TripleBetFunction. Any tab outside 0 to 9 changes nothing.
+        /// </summary>
+        private void TripleBetDataCancel(int i, int j)
+        {
+            double p_dCreditPoints = g_dCreditPoints;
+            int[,] p_TripleBet;
+            switch (g_iTripleBetSelected)
+            {
+                case 0: p_TripleBet = TripleBet_0; break;
+                case 1: p_TripleBet = TripleBet_1; break;
+                case 2: p_TripleBet = TripleBet_2; break;
+                case 3: p_TripleBet = TripleBet_3; break;
+                case 4: p_TripleBet = TripleBet_4; break;
+                case 5: p_TripleBet = TripleBet_5; break;
+                case 6: p_TripleBet = TripleBet_6; break;
+                case 7: p_TripleBet = TripleBet_7; break;
+                case 8: p_TripleBet = TripleBet_8; break;
+                case 9: p_TripleBet = TripleBet_9; break;
+                default: return;
+            }
+            if (p_TripleBet[i, j] > 0)
+            {
+                g_iTotalBet -= p_TripleBet[i, j];
+                p_dCreditPoints += p_TripleBet[i, j];
+                g_dCreditPoints = p_dCreditPoints;
+                txtScore.Text = string.Format("{0:f2}", g_dCreditPoints);
+                p_TripleBet[i, j] = 0;
+                txtTTBet0[i, j].Text = Convert.ToString(p_TripleBet[i, j]);
+                txtTotalBet.Text = Convert.ToString(g_iTotalBet);
+            }
+        }
+        /// <summary>
+        /// Clears every single, double and triple stake and hides its label, as
+        /// BetInitializeFunction does; the refund and the total are left to CancelBetFunction.
+        /// </summary>
+        private void RefreshCancelBetData()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    TripleBet_0[i, j] = 0;
+                    TripleBet_1[i, j] = 0;
+                    TripleBet_2[i, j] = 0;
+                    TripleBet_3[i, j] = 0;
+                    TripleBet_4[i, j] = 0;
+                    TripleBet_5[i, j] = 0;
+                    TripleBet_6[i, j] = 0;
+                    TripleBet_7[i, j] = 0;
+                    TripleBet_8[i, j] = 0;
+                    TripleBet_9[i, j] = 0;
+                    txtTTBet0[i, j].Text = "0";
+                    txtTTBet0[i, j].Visibility = Visibility.Hidden;
+                    txtTT0[i, j].Padding = new Thickness(4);
+                    DoubleBet[i, j] = 0;
+                    txtDBet[i, j].Text = "0";
+                    txtDBet[i, j].Visibility = Visibility.Hidden;
+                    txtD[i, j].Padding = new Thickness(4);
+                }
+                SingleBet[i] = 0;
+                txtSBet[i].Text = "0";
+                txtSBet[i].Visibility = Visibility.Hidden;
+                txtS[i].Padding = new Thickness(4);
+            }
+        }
         #endregion
 
     }

@@ -4,7 +4,6 @@ using System;
 using System.Threading;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
-using Evlavo.Reports;
 using System.Windows;
 using WpfApplication1;
 using WpfApplication1.ServiceReference1;
