@@ -502,6 +502,16 @@ namespace Evlavo
 		private void BetInitializeFunction()
 		{
 			RemoveLineBorder();
+			RefreshCancelBetData();
+			g_iTotalBet = 0;
+			txtTotalBet.Text = Convert.ToString(g_iTotalBet);
+		}
+		/// <summary>
+		/// Clears every single, double and triple stake and hides its label; the tab borders and
+		/// the total are left to the caller.
+		/// </summary>
+		private void RefreshCancelBetData()
+		{
 			for (int i = 0; i < 10; i++) // Single
 			{
 				for (int j = 0; j < 10; j++)	// Tripel0-9
@@ -529,8 +539,6 @@ namespace Evlavo
 				txtSBet[i].Visibility = Visibility.Hidden;
 				txtS[i].Padding = new Thickness(4);
 			}
-			g_iTotalBet = 0;
-			txtTotalBet.Text = Convert.ToString(g_iTotalBet);
 		}
 		private void DisplayMessage(int messageNum)
 		{

@@ -726,40 +726,6 @@ namespace Evlavo
                 txtTotalBet.Text = Convert.ToString(g_iTotalBet);
             }
         }
-        /// <summary>
-        /// Clears every single, double and triple stake and hides its label, as
-        /// BetInitializeFunction does; the refund and the total are left to CancelBetFunction.
-        /// </summary>
-        private void RefreshCancelBetData()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                for (int j = 0; j < 10; j++)
-                {
-                    TripleBet_0[i, j] = 0;
-                    TripleBet_1[i, j] = 0;
-                    TripleBet_2[i, j] = 0;
-                    TripleBet_3[i, j] = 0;
-                    TripleBet_4[i, j] = 0;
-                    TripleBet_5[i, j] = 0;
-                    TripleBet_6[i, j] = 0;
-                    TripleBet_7[i, j] = 0;
-                    TripleBet_8[i, j] = 0;
-                    TripleBet_9[i, j] = 0;
-                    txtTTBet0[i, j].Text = "0";
-                    txtTTBet0[i, j].Visibility = Visibility.Hidden;
-                    txtTT0[i, j].Padding = new Thickness(4);
-                    DoubleBet[i, j] = 0;
-                    txtDBet[i, j].Text = "0";
-                    txtDBet[i, j].Visibility = Visibility.Hidden;
-                    txtD[i, j].Padding = new Thickness(4);
-                }
-                SingleBet[i] = 0;
-                txtSBet[i].Text = "0";
-                txtSBet[i].Visibility = Visibility.Hidden;
-                txtS[i].Padding = new Thickness(4);
-            }
-        }
         #endregion
 
     }

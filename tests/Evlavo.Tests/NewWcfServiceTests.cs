@@ -16,17 +16,10 @@ namespace Evlavo.Tests
         public void StartedServiceAnswersASoapCallFromTheLibrary()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NewWcfService.exe");
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true
-            };
-            using (Process service = Process.Start(start))
+            using (Process service = StartService(exe))
             {
                 try
                 {
-                    Assert.Contains("listening", service.StandardOutput.ReadLine());
                     ChannelFactory<IWSService1> factory = new ChannelFactory<IWSService1>(new BasicHttpBinding(),
                         "http://127.0.0.1:8733/NewWcfService/Service1.svc");
                     Assert.Equal("GetKenoData:7", factory.CreateChannel().IGetKenoData("7"));
@@ -37,6 +30,20 @@ namespace Evlavo.Tests
                     service.Kill();
                 }
             }
+        }
+
+        /// <summary>Starts a service program under Mono and waits until it says it is listening.</summary>
+        internal static Process StartService(string exe)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            };
+            Process service = Process.Start(start);
+            Assert.Contains("listening", service.StandardOutput.ReadLine());
+            return service;
         }
 
         static IEnumerable<MethodInfo> StringOperations()

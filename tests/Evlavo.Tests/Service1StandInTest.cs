@@ -20,17 +20,10 @@ namespace Evlavo.Tests
                 output.Parent.Name, "net48", "Service1.exe");
             string[] account = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(exe), "accounts.txt"))
                 .First(line => !line.StartsWith("#")).Split(',');
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true
-            };
-            using (Process service = Process.Start(start))
+            using (Process service = NewWcfServiceTests.StartService(exe))
             {
                 try
                 {
-                    Assert.Contains("listening", service.StandardOutput.ReadLine());
                     Service1Client client = new Service1Client(new BasicHttpBinding(),
                         new EndpointAddress("http://127.0.0.1:8734/Webservice/Service1.svc"));
                     string[] login = client.Login(account[0], account[1], string.Empty).Split(',');
