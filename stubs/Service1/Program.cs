@@ -6,7 +6,7 @@ using System.Threading;
 namespace Service1
 {
     /// <summary>
-    /// Hosts Service1 at the endpoint set in App.config and serves until Enter or Ctrl+C. With no
+    /// Hosts Service1 with BasicHttpBinding at the base address set in App.config and serves until Enter or Ctrl+C. With no
     /// console input (started in the background) it serves until the process is stopped.
     /// </summary>
     public static class Program
@@ -15,6 +15,7 @@ namespace Service1
         {
             using (ServiceHost host = new ServiceHost(typeof(Service1)))
             {
+                host.AddServiceEndpoint(typeof(WpfApplication1.ServiceReference1.IService1), new BasicHttpBinding(), string.Empty);
                 host.Open();
                 Console.WriteLine("Service1 stand-in listening at " + host.Description.Endpoints[0].Address);
                 Console.WriteLine("Press Enter or Ctrl+C to stop.");
