@@ -28,15 +28,21 @@ namespace Service1
         static readonly Random random = new Random();
         static readonly List<Account> accounts = LoadAccounts();
         static readonly List<Transfer> transfers = new List<Transfer>();
-        static int lastTransferId, lastRoundId;
-        // By game type as the client numbers them: 1 TripleFun, 2 roulette, 3 funtarget. Timers
-        // hold the last value UpdateTimmer sent; draws hold the past results, newest first.
-        static readonly Dictionary<int, int> timers = new Dictionary<int, int> { { 1, 119 }, { 2, 59 }, { 3, 59 } };
-        static readonly Dictionary<int, List<string>> draws = new Dictionary<int, List<string>>
+        static int lastTransferId;
+        // By game type as the client numbers them: 1 TripleFun, 2 roulette, 3 funtarget. Each game
+        // runs rounds of its length in seconds, one after the other from the time of day (rounds
+        // are counted from 1 January 1970, UTC); a round's result is drawn at the first call for it.
+        static readonly Dictionary<int, int> roundLengths = new Dictionary<int, int> { { 1, 120 }, { 2, 60 }, { 3, 60 } };
+        static readonly Dictionary<int, int> pastDrawCounts = new Dictionary<int, int> { { 1, 5 }, { 2, 5 }, { 3, 10 } };
+        static readonly Dictionary<int, Func<string>> drawers = new Dictionary<int, Func<string>>
         {
-            { 1, Enumerable.Repeat("000", 5).ToList() },
-            { 2, Enumerable.Repeat("0", 5).ToList() },
-            { 3, Enumerable.Repeat("0", 10).ToList() }
+            { 1, () => random.Next(1000).ToString("000") },
+            { 2, () => { int number = random.Next(38); return number == 37 ? "00" : number.ToString(); } },
+            { 3, () => random.Next(10).ToString() }
+        };
+        static readonly Dictionary<int, Dictionary<long, string>> results = new Dictionary<int, Dictionary<long, string>>
+        {
+            { 1, new Dictionary<long, string>() }, { 2, new Dictionary<long, string>() }, { 3, new Dictionary<long, string>() }
         };
 
         static List<Account> LoadAccounts()
@@ -74,11 +80,43 @@ namespace Service1
             ByDesignation(designation).Balance -= stakes.Split(',').Sum(ToAmount);
         }
 
-        static string Draw(int game, string result)
+        static long Now()
         {
-            draws[game].Insert(0, result);
-            draws[game].RemoveAt(draws[game].Count - 1);
+            return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
+        // The seconds left in the round running now: the round's length less one at its start, 0 in
+        // its last second.
+        static int Timer(int game)
+        {
+            return roundLengths[game] - 1 - (int)(Now() % roundLengths[game]);
+        }
+
+        static string Result(int game, long round)
+        {
+            string result;
+            if (!results[game].TryGetValue(round, out result))
+                results[game][round] = result = drawers[game]();
             return result;
+        }
+
+        // The results of the ended rounds, newest first.
+        static string PastDraws(int game)
+        {
+            long running = Now() / roundLengths[game];
+            return string.Join(",", Enumerable.Range(1, pastDrawCounts[game]).Select(i => Result(game, running - i)));
+        }
+
+        // A draw comes at the end of a round by the client's countdown, which may be a second or two
+        // off: it answers the result of the round whose end is nearest, and the timer of the round
+        // that follows that end.
+        static string Draw(int game, out int timer, out long round)
+        {
+            int length = roundLengths[game];
+            long now = Now(), next = (now + length / 2) / length;
+            timer = (int)Math.Min(length - 1, (next + 1) * length - 1 - now);
+            round = next - 1;
+            return Result(game, round);
         }
 
         // Records "account,amount,type,transfer id" joined by "_"; the account is the other party.
@@ -190,13 +228,12 @@ namespace Service1
         {
             int game = int.Parse(updateGame.Split(',')[1]);
             lock (Sync)
-                return game + "," + timers[game] + "," + string.Join(",", draws[game]);
+                return game + "," + Timer(game) + "," + PastDraws(game);
         }
 
+        // The rounds keep the stand-in's own clock: a client's countdown is taken and not kept.
         public string UpdateTimmer(string Designation, int Timer, int type)
         {
-            lock (Sync)
-                timers[type] = Timer;
             return "OK";
         }
 
@@ -212,11 +249,10 @@ namespace Service1
         // "number,timer", where "00" is the wheel's 37.
         public string GetNoRuelte(string Designation, string SessionID)
         {
+            int timer;
+            long round;
             lock (Sync)
-            {
-                int number = random.Next(38);
-                return Draw(2, number == 37 ? "00" : number.ToString()) + "," + timers[2];
-            }
+                return Draw(2, out timer, out round) + "," + timer;
         }
 
         // The client reads field 1 (number), 2 (logo, 0: no double win) and 15 (round id).
@@ -224,19 +260,21 @@ namespace Service1
         {
             string[] fields = Enumerable.Repeat("0", 16).ToArray();
             fields[0] = "OK";
+            int timer;
+            long round;
             lock (Sync)
-            {
-                fields[1] = Draw(3, random.Next(10).ToString());
-                fields[15] = (++lastRoundId).ToString();
-            }
+                fields[1] = Draw(3, out timer, out round);
+            fields[15] = round.ToString();
             return string.Join(",", fields);
         }
 
         // "OK,<triple double single digits>,timer".
         public string GetNoTripleFun(string Designation, string SessionID)
         {
+            int timer;
+            long round;
             lock (Sync)
-                return "OK," + Draw(1, random.Next(1000).ToString("000")) + "," + timers[1];
+                return "OK," + Draw(1, out timer, out round) + "," + timer;
         }
 
         public string RueluteSubmitRecordMob(string Designation, string Single, string SessionID, int RoundID)
@@ -269,14 +307,14 @@ namespace Service1
         public Tuple<string, string> GetRouletLastStatus(string Designation)
         {
             lock (Sync)
-                return Tuple.Create(timers[2] + ",GF," + string.Join(",", draws[2]), string.Empty);
+                return Tuple.Create(Timer(2) + ",GF," + PastDraws(2), string.Empty);
         }
 
         // "balance,timer,<past draws, newest first>".
         public string GetTripleFunLastStatus(string Designation)
         {
             lock (Sync)
-                return FromAmount(ByDesignation(Designation).Balance) + "," + timers[1] + "," + string.Join(",", draws[1]);
+                return FromAmount(ByDesignation(Designation).Balance) + "," + Timer(1) + "," + PastDraws(1);
         }
 
         public string GetData(int value) { throw NotCalled(); }
