@@ -16,5 +16,14 @@ namespace Evlavo
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The menu keeps this window for the session: closing it hides it, which ends the menu's ShowDialog.
+        /// </summary>
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
+        }
     }
 }

@@ -1203,6 +1203,7 @@ namespace Evlavo
                 recerejglow.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"c:\EvlavoClient\Reject.jpg"));
                 trrejglow.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"c:\EvlavoClient\TReject.jpg"));
                 checkauthentcityglow.Source= new System.Windows.Media.Imaging.BitmapImage(new Uri(@"c:\EvlavoClient\checkauthenticityGlow.png"));
+                Setting.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"c:\EvlavoClient\Setting.png"));
             }
             catch (System.Exception e)
             {

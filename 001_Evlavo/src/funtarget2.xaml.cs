@@ -1692,7 +1692,7 @@ namespace Evlavo
 
         private void FunTarget_MouseRightButtonDown(object sender, MouseButtonEventArgs e)
         {
-            var point = e.GetPosition(parentCanvas);
+            var point = e.GetPosition(LayoutRoot);
 
             if (flagBetOk || flagTextBetInput || flagtake || val_score <= Min_balance || flag_bet == false || WheelTime <= 11)
             {
@@ -1827,7 +1827,7 @@ namespace Evlavo
 
         private void FunTarget_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            var point = e.GetPosition(parentCanvas);
+            var point = e.GetPosition(LayoutRoot);
 
             timer_bet.Stop();
             m_FastBet = 0;
@@ -1877,7 +1877,7 @@ namespace Evlavo
 
         private void FunTarget_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            var point = e.GetPosition(parentCanvas);
+            var point = e.GetPosition(LayoutRoot);
 
             if (flagBetOk == false && flagTextBetInput == false && flagtake == false)
             {
@@ -1991,7 +1991,7 @@ namespace Evlavo
 
         private void FunTarget_MouseMove(object sender, MouseEventArgs e)
         {
-            var point = e.GetPosition(parentCanvas);
+            var point = e.GetPosition(LayoutRoot);
             timer_bet.Stop();
 
             if (flagBetOk == false && flagTextBetInput == false && flagtake == false && (flag_bet == true && WheelTime > 10))

@@ -19,7 +19,7 @@ namespace Evlavo {
         /// </summary>
         public langsettings() {
             this.InitializeComponent();
-            
+            OKButton.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri(@"c:\EvlavoClient\SettingOK.png"));
         }
         
         private void OKButton_ImageFailed(object sender, System.Windows.ExceptionRoutedEventArgs e) {

@@ -380,7 +380,7 @@ namespace Evlavo
                         }
                         else
                         {
-                            Ptrmsg.Text = bret;
+                            this.resultptr = bret;
                         }
                     }
                   
