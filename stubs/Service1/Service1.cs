@@ -85,13 +85,6 @@ namespace Service1
             return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
-        // The seconds left in the round running now: the round's length less one at its start, 0 in
-        // its last second.
-        static int Timer(int game)
-        {
-            return roundLengths[game] - 1 - (int)(Now() % roundLengths[game]);
-        }
-
         static string Result(int game, long round)
         {
             string result;
@@ -100,11 +93,15 @@ namespace Service1
             return result;
         }
 
-        // The results of the ended rounds, newest first.
-        static string PastDraws(int game)
+        // Read off one clock reading: the seconds left in the round running now (the round's length
+        // less one at its start, 0 in its last second), then the results of the ended rounds, newest
+        // first.
+        static string TimerAndPastDraws(int game, string between)
         {
-            long running = Now() / roundLengths[game];
-            return string.Join(",", Enumerable.Range(1, pastDrawCounts[game]).Select(i => Result(game, running - i)));
+            int length = roundLengths[game];
+            long now = Now(), running = now / length;
+            return (length - 1 - now % length) + between
+                + string.Join(",", Enumerable.Range(1, pastDrawCounts[game]).Select(i => Result(game, running - i)));
         }
 
         // A draw comes at the end of a round by the client's countdown, which may be a second or two
@@ -228,7 +225,7 @@ namespace Service1
         {
             int game = int.Parse(updateGame.Split(',')[1]);
             lock (Sync)
-                return game + "," + Timer(game) + "," + PastDraws(game);
+                return game + "," + TimerAndPastDraws(game, ",");
         }
 
         // The rounds keep the stand-in's own clock: a client's countdown is taken and not kept.
@@ -307,14 +304,14 @@ namespace Service1
         public Tuple<string, string> GetRouletLastStatus(string Designation)
         {
             lock (Sync)
-                return Tuple.Create(Timer(2) + ",GF," + PastDraws(2), string.Empty);
+                return Tuple.Create(TimerAndPastDraws(2, ",GF,"), string.Empty);
         }
 
         // "balance,timer,<past draws, newest first>".
         public string GetTripleFunLastStatus(string Designation)
         {
             lock (Sync)
-                return FromAmount(ByDesignation(Designation).Balance) + "," + Timer(1) + "," + PastDraws(1);
+                return FromAmount(ByDesignation(Designation).Balance) + "," + TimerAndPastDraws(1, ",");
         }
 
         public string GetData(int value) { throw NotCalled(); }
