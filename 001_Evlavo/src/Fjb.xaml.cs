@@ -252,9 +252,16 @@ namespace Evlavo
             finally
             {
                 // Close runs in finally so the channel is released even when GetAmount or the
-                // number conversion fails. Close itself can throw on a faulted channel, and
-                // nothing here catches that.
-                sc.Close();
+                // number conversion fails. Close itself can throw on a faulted channel, in which
+                // case the channel is aborted instead.
+                try
+                {
+                    sc.Close();
+                }
+                catch
+                {
+                    sc.Abort();
+                }
             }
 
             // Asset loading must succeed before any timer or state is prepared. On failure
