@@ -48,7 +48,7 @@ namespace Evlavo {
         /// </summary>
         public void RefershAmount()
         {
-            // A new client is opened per call and always closed in finally; a failed call leaves
+            // A new client is opened per call and always closed (or aborted if faulted) in finally; a failed call leaves
             // the old balance text in place.
             WpfApplication1.ServiceReference1.Service1Client Sees = new WpfApplication1.ServiceReference1.Service1Client();
             try
@@ -62,7 +62,14 @@ namespace Evlavo {
             }
             finally
             {
-                Sees.Close();
+                if (Sees.State == System.ServiceModel.CommunicationState.Faulted)
+                {
+                    Sees.Abort();
+                }
+                else
+                {
+                    Sees.Close();
+                }
             }
         }
         #endregion
