@@ -214,7 +214,7 @@ namespace Evlavo
         private void Window_Loaded(object sender, System.Windows.RoutedEventArgs e)
         {
             // The client is created outside the try so the finally block can always reach it and
-            // close it, whether or not the credit call succeeds.
+            // close or abort it, whether or not the credit call succeeds.
             WpfApplication1.ServiceReference1.Service1Client ss = new WpfApplication1.ServiceReference1.Service1Client();
             try
             {
@@ -235,7 +235,14 @@ namespace Evlavo
             {
                 // Any failure of the service call is swallowed above, so the screen still opens
                 // without a credit value.
-                ss.Close();
+                if (ss.State == CommunicationState.Faulted)
+                {
+                    ss.Abort();
+                }
+                else
+                {
+                    ss.Close();
+                }
             }
             
             // funLoadImages has already called Close on failure; returning here keeps the timers
