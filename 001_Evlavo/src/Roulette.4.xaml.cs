@@ -8,6 +8,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Media.Animation;
 using System.Media;
+using System.ServiceModel;
 using WpfApplication1.ServiceReference1;
 using Evlavo.App_Code;
 
@@ -59,7 +60,10 @@ namespace Evlavo
             }
             finally
             {
-                send.Close();
+                if (send.State == CommunicationState.Faulted)
+                    send.Abort();
+                else
+                    send.Close();
             }
 
             if (FinalUpdateString != "0")
