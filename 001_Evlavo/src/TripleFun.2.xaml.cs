@@ -400,6 +400,8 @@ namespace Evlavo
                 }
                 catch (Exception)
                 {
+                    DisplayMessage(15);
+                    return;
 
                 }
                 finally
@@ -465,6 +467,7 @@ namespace Evlavo
             }
             catch (Exception)
             {
+                DisplayMessage(13);
                 
                
             }
