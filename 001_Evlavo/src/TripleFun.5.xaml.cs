@@ -129,6 +129,10 @@ namespace Evlavo
                 {
                     MouseLBDownOnBetCoin(p.X, p.Y);
                 }
+                else if (p.X >= CancelBetButton_X && p.X <= CancelBetButton_X + CancelBetButton_W && p.Y >= CancelBetButton_Y && p.Y <= CancelBetButton_Y + CancelBetButton_H)
+                {
+                    CancelBetFunction();
+                }
                 else if (p.X >= BetOKButton_X && p.X <= BetOKButton_X + BetOKButton_W && p.Y >= BetOKButton_Y && p.Y <= BetOKButton_Y + BetOKButton_H)
                 {
                     funBetOk();
