@@ -521,7 +521,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    sclient.Close();
+                    try { sclient.Close(); }
+                    catch (Exception) { sclient.Abort(); }
                 }
                 StartGameCondition();
             }
@@ -839,7 +840,8 @@ namespace Evlavo
                             catch (Exception ex) { }
                             finally
                             {
-                                sclient.Close();
+                                try { sclient.Close(); }
+                                catch (Exception) { sclient.Abort(); }
                             }
                         }
                     }
