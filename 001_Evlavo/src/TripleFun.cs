@@ -64,7 +64,14 @@ namespace Evlavo
                 }
                 finally
                 {
-                    docl.Close();
+                    try
+                    {
+                        docl.Close();
+                    }
+                    catch (Exception)
+                    {
+                        docl.Abort();
+                    }
 
                 }
             }
