@@ -264,9 +264,10 @@ namespace Evlavo
             }
             finally
             {
-                // Close runs in the finally block, so the client channel is closed whether
-                // GetAmount returned, returned empty, or threw.
-                objCService.Close();
+                // Close runs in the finally block, so the client channel is closed (or aborted if
+                // Close fails) whether GetAmount returned, returned empty, or threw.
+                try { objCService.Close(); }
+                catch { objCService.Abort(); }
 
             }
 
