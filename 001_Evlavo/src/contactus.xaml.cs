@@ -233,7 +233,7 @@ namespace Evlavo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
-                this.Close();
+                this.Loaded += new RoutedEventHandler((s, args) => this.Close());
             }
         }
 
