@@ -445,7 +445,7 @@ namespace Evlavo
                     {
                         timer = 0;
                     }
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Relative));
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Absolute));
                 }
                 if (toangle == 360)
                 {
@@ -737,9 +737,9 @@ namespace Evlavo
             }
             String responceMsg = string.Empty;
             int loginattempts = 0;
-            WpfApplication1.ServiceReference1.Service1Client client = new WpfApplication1.ServiceReference1.Service1Client();
             while (true)
             {
+                WpfApplication1.ServiceReference1.Service1Client client = new WpfApplication1.ServiceReference1.Service1Client();
                 try
                 {
                     
@@ -747,7 +747,7 @@ namespace Evlavo
                     if (result == "LOU")
                     {
                         ClassSession.SessionId = "LOU";
-                        UpdateCloseButton();
+                        Dispatcher.Invoke(new Action(UpdateCloseButton));
                     }
 
                     if (result != "1")
@@ -887,6 +887,7 @@ namespace Evlavo
             {
                 totalbet = 0;
                 txttotalbet.Text = System.Convert.ToString(totalbet);
+                m_totprevbet = 0;
                 for (int i = 0; i < 10; i++)
                 {
                     if (previousbetval[i] > 0)
@@ -1289,7 +1290,14 @@ namespace Evlavo
             }
             catch (Exception ex)
             {
-                MenuForm.menumsg.Text = ex.Message.ToString();
+                if (MenuForm != null)
+                {
+                    MenuForm.menumsg.Text = ex.Message.ToString();
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message.ToString());
+                }
                 Close();
                 return false;
             }
@@ -2465,11 +2473,11 @@ namespace Evlavo
             switch (j)
             {
                 case 1:
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Relative)); break;
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Absolute)); break;
                 case 2:
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Relative)); break;
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Absolute)); break;
                 case 3:
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Relative)); break;
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Absolute)); break;
             }
             isincompletegame = true;
             switch (i)
