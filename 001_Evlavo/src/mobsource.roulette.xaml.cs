@@ -1503,9 +1503,12 @@ namespace Evlavo
             }
             finally
             {
-                // The client is closed whether the call succeeded or threw, so every pass releases
+                // The client is closed, or aborted if its channel faulted, so every pass releases
                 // its channel.
-                client.Close();
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
             }
             // The delegate is invoked on the worker thread, not the UI thread. A handler that
             // touches window controls must marshal back through the Dispatcher itself. The
