@@ -785,15 +785,15 @@ namespace Evlavo
             }
         }
         /// <summary>
-        /// Caps the typed bet at MaxBet after every key release, so the box never keeps a value
-        /// above the table maximum. For example, with MaxBet 500, typing 750 rewrites the box to
+        /// Caps the typed bet at MaxBet after every key release, so the box never keeps an Int32
+        /// value above the table maximum. For example, with MaxBet 500, typing 750 rewrites the box to
         /// 500.
         /// </summary>
         private void txtinputbet_KeyUp(object sender, KeyEventArgs e)
         {
-            // Only empty text skips the comparison. Any other text is passed to Convert.ToInt32,
-            // which throws if the text is not a whole number in Int32 range.
-            if (txtinputbet.Text != "" && Convert.ToInt32(txtinputbet.Text) > MaxBet)
+            // Text that is empty, or not a whole number in Int32 range, skips the comparison.
+            int typedBet;
+            if (txtinputbet.Text != "" && int.TryParse(txtinputbet.Text, out typedBet) && typedBet > MaxBet)
             {
                 // Replacing Text here raises no KeyUp of its own, so this check runs once per key
                 // release.
