@@ -137,9 +137,10 @@ namespace Evlavo
             }
             finally
             {
-                // Close runs even when the call above failed. On a faulted WCF channel Close
-                // itself can throw, and nothing here catches that.
-                client.Close();
+                // Close runs even when the call above failed. If Close throws on a faulted WCF
+                // channel, the channel is aborted instead.
+                try { client.Close(); }
+                catch (Exception) { client.Abort(); }
             }
 
         }
@@ -216,7 +217,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    client.Close();
+                    try { client.Close(); }
+                    catch (Exception) { client.Abort(); }
                 }
 
             }
