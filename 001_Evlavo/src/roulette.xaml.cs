@@ -233,7 +233,7 @@ namespace Evlavo
                     if (strOutput != "ERROR")
                     {
                         // The reply has the form "number,seconds", where "00" stands for 37. The
-                        // countdown is read only when the number field has two characters.
+                        // countdown is read whenever the reply has a seconds field.
                         // Otherwise the WheelTime from before is kept.
                         strarray = strOutput.Split(',');
                         if (strarray[0] == "00")
@@ -241,7 +241,7 @@ namespace Evlavo
                             strarray[0] = "37";
                         }
                         winningnumber = Convert.ToInt32(strarray[0]);
-                        if (strarray[0].Length == 2)
+                        if (strarray.Length > 1)
                         {
                             WheelTime = Convert.ToInt32(strarray[1].ToString());
                         }
