@@ -186,7 +186,8 @@ namespace Evlavo
             {
                 // The proxy is closed in finally, so the connection is released whether GetAmount
                 // succeeded or threw.
-                objBL.Close();
+                try { objBL.Close(); }
+                catch { objBL.Abort(); }
             }
 
             // funLoadImages has already called Close() when it returns false. Returning here keeps
