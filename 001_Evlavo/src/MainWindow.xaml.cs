@@ -42,7 +42,8 @@ namespace Evlavo
             }
             finally
             {
-                Sees.Close();
+                try { Sees.Close(); }
+                catch { Sees.Abort(); }
             }
             // Reply format: "OK,<designation>,<session id>"; any other reply is the message shown.
             string[] reply = msgtext.Split(',');

@@ -701,7 +701,8 @@ namespace Evlavo
             }
             finally
             {
-                Sees.Close();
+                try { Sees.Close(); }
+                catch { Sees.Abort(); }
             }
         }
         private void UpdateChildRegiButton()
@@ -868,7 +869,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    Sees.Close();
+                    try { Sees.Close(); }
+                    catch { Sees.Abort(); }
                 }
             }
             // Balance and lists are refetched so the display matches the server; GetTrans also
@@ -921,7 +923,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    Sees.Close();
+                    try { Sees.Close(); }
+                    catch { Sees.Abort(); }
                 }
             }
             GetBalance();
@@ -970,7 +973,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    Sees.Close();
+                    try { Sees.Close(); }
+                    catch { Sees.Abort(); }
                 }
             }
             GetBalance();
@@ -1055,7 +1059,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    Sees.Close();
+                    try { Sees.Close(); }
+                    catch { Sees.Abort(); }
                 }
                 WpfApplication1.ServiceReference1.Service1Client Sees1 = new WpfApplication1.ServiceReference1.Service1Client();
                 try
@@ -1082,7 +1087,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    Sees1.Close();
+                    try { Sees1.Close(); }
+                    catch { Sees1.Abort(); }
                 }
                 // Binding after both fetches enables or disables each list and its Select All by
                 // its row count.
@@ -1182,7 +1188,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    Sees.Close();
+                    try { Sees.Close(); }
+                    catch { Sees.Abort(); }
                 }
 
             }

@@ -86,7 +86,10 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
                 ClassSession.Gameexit = true;
             }
         }
@@ -175,7 +178,10 @@ namespace Evlavo
                             }
                             finally
                             {
-                                client.Close();
+                                if (client.State == CommunicationState.Faulted)
+                                    client.Abort();
+                                else
+                                    client.Close();
 
                             }
                         }

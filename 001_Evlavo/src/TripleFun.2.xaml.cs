@@ -406,7 +406,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    client.Close();
+                    try { client.Close(); }
+                    catch { client.Abort(); }
                 }
       
                 g_dCreditPoints = Convert.ToDouble(strlat[0].ToString());

@@ -261,7 +261,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    docl.Close();
+                    try { docl.Close(); }
+                    catch { docl.Abort(); }
                 }
                 break;
             }
@@ -324,7 +325,8 @@ namespace Evlavo
                 {
 
 
-                    docl.Close();
+                    try { docl.Close(); }
+                    catch { docl.Abort(); }
 
                 }
                 break;

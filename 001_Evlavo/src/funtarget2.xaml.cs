@@ -541,7 +541,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
 
             last10winnumber.Clear();
@@ -704,7 +705,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    client.Close();
+                    try { client.Close(); }
+                    catch { client.Abort(); }
                 }
                 break;
             }
@@ -769,7 +771,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    client.Close();
+                    try { client.Close(); }
+                    catch { client.Abort(); }
                 }
                 break;
             }
@@ -818,7 +821,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    client.Close();
+                    try { client.Close(); }
+                    catch { client.Abort(); }
                 }
             }
             ResDrawidRecieved(this, new Models.StringEventArgs(responceMsg.ToString()));
@@ -1438,7 +1442,8 @@ namespace Evlavo
                     }
                     finally
                     {
-                        client.Close();
+                        try { client.Close(); }
+                        catch { client.Abort(); }
                     }
                 }
 
@@ -2549,7 +2554,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
 
             last10winnumber.Clear();
@@ -2591,7 +2597,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
 
             DrawId = laststatus[0];
@@ -2672,7 +2679,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
           
             DrawId = laststatus[0];
@@ -3016,7 +3024,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
             DrawId = laststatus[0];
             WheelTime = System.Convert.ToInt32(laststatus[1]);
@@ -3087,7 +3096,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
         }
         private void GetFunTargetLastStatus()
@@ -3150,7 +3160,8 @@ namespace Evlavo
                     }
                     finally
                     {
-                        client.Close();
+                        try { client.Close(); }
+                        catch { client.Abort(); }
                     }
 
                     GetBalancePt();
@@ -3311,7 +3322,8 @@ namespace Evlavo
                     }
                     finally
                     {
-                        client.Close();
+                        try { client.Close(); }
+                        catch { client.Abort(); }
                     }
                 }
             }

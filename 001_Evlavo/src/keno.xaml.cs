@@ -228,7 +228,8 @@ namespace Evlavo
             {
                 // The client is closed in finally, so the connection is released whether GetAmount
                 // returned, returned empty or threw.
-                service.Close();
+                try { service.Close(); }
+                catch { service.Abort(); }
             }
             // funLoadImages has already called Close when it fails, so returning here keeps the
             // resets, timers and storyboards below from running on a window that is closing.

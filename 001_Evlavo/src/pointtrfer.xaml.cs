@@ -321,7 +321,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
         }
 
@@ -430,7 +431,8 @@ namespace Evlavo
                 }
                 finally
                 {
-                    client.Close();
+                    try { client.Close(); }
+                    catch { client.Abort(); }
                 }
 
             }

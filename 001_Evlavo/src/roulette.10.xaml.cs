@@ -757,7 +757,8 @@ namespace Evlavo
                         {
                             // The client is closed in finally so it is released whether or not the
                             // call succeeded.
-                            obj.Close();
+                            try { obj.Close(); }
+                            catch { obj.Abort(); }
                         }
                     }
                     // After this line laststatus[6] holds the local winning number.

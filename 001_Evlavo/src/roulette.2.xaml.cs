@@ -88,7 +88,8 @@ namespace Evlavo
             }
             finally
             {
-                serviceverify.Close();
+                try { serviceverify.Close(); }
+                catch { serviceverify.Abort(); }
             }
 
             // In this path the 159 bet amounts are fields 7 to 165 of laststatus, in a fixed order
@@ -390,7 +391,8 @@ namespace Evlavo
             }
             finally
             {
-                serviceverify.Close();
+                try { serviceverify.Close(); }
+                catch { serviceverify.Abort(); }
             }
             flagupbetok = false;
             // winningvalue is not set in this method; it must be loaded before the call to pick

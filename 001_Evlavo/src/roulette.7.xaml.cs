@@ -1123,7 +1123,8 @@ namespace Evlavo
                 finally
                 {
                     // Runs on every pass, including the passes that go on to retry.
-                    client.Close();
+                    try { client.Close(); }
+                    catch { client.Abort(); }
                 }
                 break;
             }

@@ -567,7 +567,8 @@ namespace Evlavo
             }
             finally
             {
-                client.Close();
+                try { client.Close(); }
+                catch { client.Abort(); }
             }
 
             // The wheel gets a new image and rotation transform, so rt has to be fetched again
