@@ -35,7 +35,7 @@ namespace Evlavo
                     if (strResponce == "LOU")
                     {
                         ClassSession.SessionId = "LOU";
-                        UpdateCloseButton();
+                        Dispatcher.Invoke(new Action(UpdateCloseButton));
                     }
                     if (strResponce == "ERROR")
                     {
@@ -294,7 +294,7 @@ namespace Evlavo
                         if (takedata == "LOU")
                         {
                             ClassSession.SessionId = "LOU";
-                            UpdateCloseButton();
+                            Dispatcher.Invoke(new Action(UpdateCloseButton));
                         }
                         #endregion
 

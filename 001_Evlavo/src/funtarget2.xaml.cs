@@ -798,7 +798,7 @@ namespace Evlavo
                     if (responceMsg == "LOU")
                     {
                         ClassSession.SessionId = "LOU";
-                        UpdateCloseButton();
+                        Dispatcher.Invoke(new Action(UpdateCloseButton));
                     }
 
                     if (responceMsg == "ERROR")

@@ -178,7 +178,7 @@ namespace Evlavo
                     {
                         Evlavo.App_Code.ClassSession.SessionId = "LOU";
 
-                        UpdateCloseButton();
+                        Dispatcher.Invoke(new Action(UpdateCloseButton));
                     }
 
                     // An "ERROR" reply is retried up to 10 times one second apart, so the whole

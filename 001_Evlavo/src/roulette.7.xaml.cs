@@ -1093,7 +1093,7 @@ namespace Evlavo
                         // Because "LOU" is not "1", the next check then ends the process as well.
                         if (s == "LOU"){
                             ClassSession.SessionId = "LOU";
-                            this.UpdateCloseButton();
+                            this.Dispatcher.Invoke(new Action(this.UpdateCloseButton));
                         }
                         // Any reply other than "1" ends the whole process at once with exit code
                         // 0. The lines after this are only reached on "1".
