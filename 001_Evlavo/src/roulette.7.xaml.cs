@@ -1078,9 +1078,9 @@ namespace Evlavo
             // fourth failure ends the loop, so there are at most four attempts, with Res left as
             // "ERROR".
             int attemptCounter = 0;
-            WpfApplication1.ServiceReference1.Service1Client client = new WpfApplication1.ServiceReference1.Service1Client();
             while (true)
             {
+                WpfApplication1.ServiceReference1.Service1Client client = new WpfApplication1.ServiceReference1.Service1Client();
                 try
                 {
                     try
