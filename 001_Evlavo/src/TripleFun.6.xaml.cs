@@ -610,7 +610,7 @@ namespace Evlavo
             {
                 timer = 0;
             }
-            BgLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Relative));
+            BgLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Absolute));
             timer++;
         }
         // Last Five Done
@@ -748,7 +748,7 @@ namespace Evlavo
                 SphericalBg2.Visibility = Visibility.Hidden;
 
                 ellipseBgLogo.Visibility = Visibility.Visible;
-                BgLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[0], UriKind.Relative));
+                BgLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[0], UriKind.Absolute));
                 // Wheel Round Counts
                 no_of_round1 = 6;
                 no_of_round2 = 6;

@@ -385,7 +385,7 @@ namespace Evlavo
 
             //3. Cool Logo Display
             ellipseBgLogo.Visibility = System.Windows.Visibility.Visible;
-            BgLogo.ImageSource = new System.Windows.Media.Imaging.BitmapImage(new Uri(strLogoPath[0], System.UriKind.Relative));
+            BgLogo.ImageSource = new System.Windows.Media.Imaging.BitmapImage(new Uri(strLogoPath[0], System.UriKind.Absolute));
 
             //4. Remove Glow from Pannel Bets
             for (int i = 0; i < 10; i++)
@@ -805,7 +805,7 @@ namespace Evlavo
             no_of_round3 = 1;
 
             //Select the cool logo 
-            BgLogo.ImageSource = new System.Windows.Media.Imaging.BitmapImage(new Uri(strLogoPath[0], System.UriKind.Relative));
+            BgLogo.ImageSource = new System.Windows.Media.Imaging.BitmapImage(new Uri(strLogoPath[0], System.UriKind.Absolute));
 
         }
 

@@ -2714,7 +2714,7 @@ namespace Evlavo
                 getWinningPosition();
                 if (logoOutput == 1)
                 {
-                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[0], UriKind.Relative));
+                    imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[0], UriKind.Absolute));
                 }
                 else
                 {
@@ -2723,11 +2723,11 @@ namespace Evlavo
                     switch (i)
                     {
                         case 1:
-                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Relative)); break;
+                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[5], UriKind.Absolute)); break;
                         case 2:
-                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Relative)); break;
+                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[10], UriKind.Absolute)); break;
                         case 3:
-                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Relative)); break;
+                            imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[15], UriKind.Absolute)); break;
                     }
                 }
                 isincompletegame = true;
@@ -3275,7 +3275,7 @@ namespace Evlavo
                         {
                             timer = 0;
                         }
-                        imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Relative));
+                        imgBLogo.ImageSource = new BitmapImage(new Uri(strLogoPath[timer], UriKind.Absolute));
                     }
                     if (toangle == 360)
                     {
