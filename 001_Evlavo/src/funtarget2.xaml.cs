@@ -1302,7 +1302,7 @@ namespace Evlavo
                 {
                     MessageBox.Show(ex.Message.ToString());
                 }
-                Close();
+                this.Loaded += new RoutedEventHandler((s, args) => this.Close());
                 return false;
             }
             return true;

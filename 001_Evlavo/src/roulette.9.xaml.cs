@@ -290,9 +290,9 @@ namespace Evlavo
             catch (Exception ex)
             {
                 ex.Message.ToString();
-                // The window is closed before false comes back, so a caller that gets false must
+                // The window closes as soon as it is shown, so a caller that gets false must
                 // not go on using this window or its controls.
-                this.Close();
+                this.Loaded += new RoutedEventHandler((s, args) => this.Close());
                 return false;
             }
              // Reached only when every sound path and image source above was assigned without an
