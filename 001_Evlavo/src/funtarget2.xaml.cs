@@ -1312,9 +1312,10 @@ namespace Evlavo
         {
             for (int count = 0; count < 10; count++)
             {
-                if (flagBetInput[count] == true && txtinputbet.Text != "")
+                int typedBet;
+                if (flagBetInput[count] == true && txtinputbet.Text != "" && int.TryParse(txtinputbet.Text, out typedBet))
                 {
-                    int tcount = System.Convert.ToInt32(txtinputbet.Text) + betval[count];
+                    int tcount = typedBet + betval[count];
                     if (tcount > 5000)
                     {
                         txtinputbet.Text = "";
