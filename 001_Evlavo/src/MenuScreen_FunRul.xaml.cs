@@ -457,8 +457,8 @@ namespace Evlavo
             GetBalanceReq();
             // Windows not kept as fields are built fresh per launch and receive no balance from
             // GetBalance.
-            Millionaire frm_Funrul = new Millionaire();
-            frm_Funrul.ShowDialog();
+            Millionaire frm_Millionaire = new Millionaire();
+            frm_Millionaire.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -480,8 +480,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            Lucy8Line frm_Funrul = new Lucy8Line();
-            frm_Funrul.ShowDialog();
+            Lucy8Line frm_Lucky8Line = new Lucy8Line();
+            frm_Lucky8Line.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -489,8 +489,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            jokerbonus frm_Funrul = new jokerbonus();
-            frm_Funrul.ShowDialog();
+            jokerbonus frm_JokerBonus = new jokerbonus();
+            frm_JokerBonus.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -498,8 +498,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            Nohold frm_Funrul = new Nohold();
-            frm_Funrul.ShowDialog();
+            Nohold frm_Nohold = new Nohold();
+            frm_Nohold.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -507,8 +507,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            keno frm_Funrul = new keno();
-            frm_Funrul.ShowDialog();
+            keno frm_Keno = new keno();
+            frm_Keno.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -516,8 +516,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            GiantJackpot frm_Funrul = new GiantJackpot();
-            frm_Funrul.ShowDialog();
+            GiantJackpot frm_GiantJackpot = new GiantJackpot();
+            frm_GiantJackpot.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -525,8 +525,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            sgw frm_Bingo = new sgw();
-            frm_Bingo.ShowDialog();
+            sgw frm_Sgw = new sgw();
+            frm_Sgw.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -534,8 +534,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            Fjb frm_Bingo = new Fjb();
-            frm_Bingo.ShowDialog();
+            Fjb frm_Fjb = new Fjb();
+            frm_Fjb.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -543,8 +543,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();            
-            checker frm_Bingo = new checker();
-            frm_Bingo.ShowDialog();
+            checker frm_Checker = new checker();
+            frm_Checker.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -564,8 +564,8 @@ namespace Evlavo
         {
             menumsg.Text = "Please Wait Game is Loading";
             GetBalanceReq();
-            langsettings frm_Bingo = new langsettings();
-            frm_Bingo.ShowDialog();
+            langsettings frm_LangSettings = new langsettings();
+            frm_LangSettings.ShowDialog();
             this.txtbalpts.Text = "";
         }
 
@@ -1334,8 +1334,8 @@ namespace Evlavo
         {
             try
             {
-                UpdateSetting frm_Bingo = new UpdateSetting();
-                frm_Bingo.ShowDialog();
+                UpdateSetting frm_UpdateSetting = new UpdateSetting();
+                frm_UpdateSetting.ShowDialog();
             }
             catch (System.Exception ex)
             {

@@ -439,11 +439,11 @@ namespace Evlavo
         
         private void Window_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            System.Windows.Point zero = e.GetPosition(parentCanvas);
+            System.Windows.Point ptMouse = e.GetPosition(parentCanvas);
             // The hit box spans x 957 to 1016 and y 740 to 768. That is 60 by 29 units at the
             // bottom-right corner of the 1024 by 768 layout, and the bounds are inclusive on every
             // side.
-            if (zero.X >= 957 && zero.X <= 1016 && zero.Y >= 740 && zero.Y <= 768)
+            if (ptMouse.X >= 957 && ptMouse.X <= 1016 && ptMouse.Y >= 740 && ptMouse.Y <= 768)
             {
                 // The cursor change happens only on the click itself, just before the window
                 // closes.
