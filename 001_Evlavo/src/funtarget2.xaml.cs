@@ -1316,7 +1316,7 @@ namespace Evlavo
                 if (flagBetInput[count] == true && txtinputbet.Text != "" && int.TryParse(txtinputbet.Text, out typedBet))
                 {
                     int tcount = typedBet + betval[count];
-                    if (tcount > 5000)
+                    if (tcount > MaxBet)
                     {
                         txtinputbet.Text = "";
                     }
@@ -1697,7 +1697,7 @@ namespace Evlavo
             }
             for (int accept_count = 0; accept_count < 10; accept_count++)
             {
-                if (array_bet[accept_count] == 1 && (betval[accept_count] + BetMultipleAmt) <= 5000 && BetMultipleAmt <= val_score && (flag_mseup[accept_count] == false))
+                if (array_bet[accept_count] == 1 && (betval[accept_count] + BetMultipleAmt) <= MaxBet && BetMultipleAmt <= val_score && (flag_mseup[accept_count] == false))
                 {
                     fun_mouse_timer(accept_count);
                 }
@@ -2412,7 +2412,7 @@ namespace Evlavo
             {
                 BetInitilizeFunction();
             }
-            if (array_bet[p] == 1 && (betval[p] + BetMultipleAmt) <= 5000 && BetMultipleAmt <= val_score && (flag_mseup[p] == false))
+            if (array_bet[p] == 1 && (betval[p] + BetMultipleAmt) <= MaxBet && BetMultipleAmt <= val_score && (flag_mseup[p] == false))
             {
                 fun_mouse_timer(p);
             }
@@ -2421,7 +2421,7 @@ namespace Evlavo
 
         private void fun_mouse_timer(int keynum)
         {
-            if (val_score > Min_balance && flag_bet == true && WheelTime > 10 && ((betval[keynum] + BetMultipleAmt) <= 5000) && BetMultipleAmt <= val_score && flagwheelrotation == false)
+            if (val_score > Min_balance && flag_bet == true && WheelTime > 10 && ((betval[keynum] + BetMultipleAmt) <= MaxBet) && BetMultipleAmt <= val_score && flagwheelrotation == false)
             {
                 if (FlagFastBet)
                 {
