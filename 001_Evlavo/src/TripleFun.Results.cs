@@ -147,7 +147,7 @@ namespace Evlavo
 				{
 					if (SingleBet[i] > 0)
 					{
-						g_iWinPoints += SingleBet[i] * 9;
+						g_iWinPoints += SingleBet[i] * SINGLE_BHAV;
 						SingleBetGlow[i] = true;
 					}
 				}

@@ -44,7 +44,7 @@ namespace Evlavo
                         {
                             break;
                         }
-                        Thread.Sleep(MAX_DOUBLE_BET);
+                        Thread.Sleep(1000);
                        
                         continue;
                     }

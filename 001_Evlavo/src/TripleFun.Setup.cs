@@ -735,9 +735,9 @@ namespace Evlavo
                 DisplayMessage(3);
                 return;
             }
-            if (g_iWinPoints <= 10000 && g_iWinPoints > MAX_DOUBLE_BET)
+            if (g_iWinPoints <= 10000 && g_iWinPoints > 1000)
             {
-                g_iWinPoints -= MAX_DOUBLE_BET;
+                g_iWinPoints -= 1000;
                 txtWinner.Text = Convert.ToString(g_iWinPoints);
 
                 g_dCreditPoints = g_dCreditPoints + 1000;
@@ -750,9 +750,9 @@ namespace Evlavo
                 DisplayMessage(3);
                 return;
             }
-            if (g_iWinPoints <= MAX_DOUBLE_BET && g_iWinPoints > MAX_TRIPLE_BET)
+            if (g_iWinPoints <= 1000 && g_iWinPoints > 100)
             {
-                g_iWinPoints -= MAX_TRIPLE_BET;
+                g_iWinPoints -= 100;
                 txtWinner.Text = Convert.ToString(g_iWinPoints);
 
                 g_dCreditPoints = g_dCreditPoints + 100;
@@ -765,7 +765,7 @@ namespace Evlavo
                 DisplayMessage(3);
                 return;
             }
-            if (g_iWinPoints <= MAX_TRIPLE_BET && g_iWinPoints > 10)
+            if (g_iWinPoints <= 100 && g_iWinPoints > 10)
             {
                 g_iWinPoints -= 10;
                 txtWinner.Text = Convert.ToString(g_iWinPoints);
