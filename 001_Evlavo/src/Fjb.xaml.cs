@@ -254,14 +254,7 @@ namespace Evlavo
                 // Close runs in finally so the channel is released even when GetAmount or the
                 // number conversion fails. Close itself can throw on a faulted channel, in which
                 // case the channel is aborted instead.
-                try
-                {
-                    sc.Close();
-                }
-                catch
-                {
-                    sc.Abort();
-                }
+                sc.CloseOrAbort();
             }
 
             // Asset loading must succeed before any timer or state is prepared. On failure

@@ -252,7 +252,7 @@ namespace Evlavo
                 }
             }
             catch { }
-            finally { try { ws.Close(); } catch { ws.Abort(); } }
+            finally { ws.CloseOrAbort(); }
 
             // If any sound path or image fails to load, funLoadImages has already closed the
             // window. Returning here skips the sound, timer and storyboard setup below, so none of

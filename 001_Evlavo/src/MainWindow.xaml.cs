@@ -42,8 +42,7 @@ namespace Evlavo
             }
             finally
             {
-                try { Sees.Close(); }
-                catch { Sees.Abort(); }
+                Sees.CloseOrAbort();
             }
             // Reply format: "OK,<designation>,<session id>"; any other reply is the message shown.
             string[] reply = msgtext.Split(',');

@@ -701,8 +701,7 @@ namespace Evlavo
             }
             finally
             {
-                try { Sees.Close(); }
-                catch { Sees.Abort(); }
+                Sees.CloseOrAbort();
             }
         }
         private void UpdateChildRegiButton()
@@ -869,8 +868,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { Sees.Close(); }
-                    catch { Sees.Abort(); }
+                    Sees.CloseOrAbort();
                 }
             }
             // Balance and lists are refetched so the display matches the server; GetTrans also
@@ -923,8 +921,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { Sees.Close(); }
-                    catch { Sees.Abort(); }
+                    Sees.CloseOrAbort();
                 }
             }
             GetBalance();
@@ -973,8 +970,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { Sees.Close(); }
-                    catch { Sees.Abort(); }
+                    Sees.CloseOrAbort();
                 }
             }
             GetBalance();
@@ -1059,8 +1055,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { Sees.Close(); }
-                    catch { Sees.Abort(); }
+                    Sees.CloseOrAbort();
                 }
                 WpfApplication1.ServiceReference1.Service1Client Sees1 = new WpfApplication1.ServiceReference1.Service1Client();
                 try
@@ -1087,8 +1082,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { Sees1.Close(); }
-                    catch { Sees1.Abort(); }
+                    Sees1.CloseOrAbort();
                 }
                 // Binding after both fetches enables or disables each list and its Select All by
                 // its row count.
@@ -1188,8 +1182,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { Sees.Close(); }
-                    catch { Sees.Abort(); }
+                    Sees.CloseOrAbort();
                 }
 
             }

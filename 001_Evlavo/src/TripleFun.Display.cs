@@ -521,8 +521,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { sclient.Close(); }
-                    catch (Exception) { sclient.Abort(); }
+                    sclient.CloseOrAbort();
                 }
                 StartGameCondition();
             }
@@ -840,8 +839,7 @@ namespace Evlavo
                             catch (Exception ex) { }
                             finally
                             {
-                                try { sclient.Close(); }
-                                catch (Exception) { sclient.Abort(); }
+                                sclient.CloseOrAbort();
                             }
                         }
                     }

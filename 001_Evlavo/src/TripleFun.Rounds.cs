@@ -64,14 +64,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try
-                    {
-                        docl.Close();
-                    }
-                    catch (Exception)
-                    {
-                        docl.Abort();
-                    }
+                    docl.CloseOrAbort();
 
                 }
             }
@@ -261,8 +254,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { docl.Close(); }
-                    catch { docl.Abort(); }
+                    docl.CloseOrAbort();
                 }
                 break;
             }
@@ -325,8 +317,7 @@ namespace Evlavo
                 {
 
 
-                    try { docl.Close(); }
-                    catch { docl.Abort(); }
+                    docl.CloseOrAbort();
 
                 }
                 break;

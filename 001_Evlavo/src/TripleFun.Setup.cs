@@ -406,8 +406,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { client.Close(); }
-                    catch { client.Abort(); }
+                    client.CloseOrAbort();
                 }
       
                 g_dCreditPoints = Convert.ToDouble(strlat[0].ToString());

@@ -266,8 +266,7 @@ namespace Evlavo
             {
                 // Close runs in the finally block, so the client channel is closed (or aborted if
                 // Close fails) whether GetAmount returned, returned empty, or threw.
-                try { objCService.Close(); }
-                catch { objCService.Abort(); }
+                objCService.CloseOrAbort();
 
             }
 

@@ -109,7 +109,7 @@ namespace Evlavo {
                     object val = amt;
                     val_score = Convert.ToDouble(val);
                 }
-            } catch { } finally { try { objWCFSure.Close(); } catch { objWCFSure.Abort(); } }
+            } catch { } finally { objWCFSure.CloseOrAbort(); }
             // funLoadImages has already closed the window on failure, so returning here keeps the
             // timers from being configured or started on a closing window.
             if (!funLoadImages()) {

@@ -541,8 +541,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
 
             last10winnumber.Clear();
@@ -705,8 +704,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { client.Close(); }
-                    catch { client.Abort(); }
+                    client.CloseOrAbort();
                 }
                 break;
             }
@@ -771,8 +769,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { client.Close(); }
-                    catch { client.Abort(); }
+                    client.CloseOrAbort();
                 }
                 break;
             }
@@ -821,8 +818,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { client.Close(); }
-                    catch { client.Abort(); }
+                    client.CloseOrAbort();
                 }
             }
             ResDrawidRecieved(this, new Models.StringEventArgs(responceMsg.ToString()));
@@ -1443,8 +1439,7 @@ namespace Evlavo
                     }
                     finally
                     {
-                        try { client.Close(); }
-                        catch { client.Abort(); }
+                        client.CloseOrAbort();
                     }
                 }
 
@@ -2555,8 +2550,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
 
             last10winnumber.Clear();
@@ -2598,8 +2592,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
 
             DrawId = laststatus[0];
@@ -2680,8 +2673,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
           
             DrawId = laststatus[0];
@@ -3025,8 +3017,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
             DrawId = laststatus[0];
             WheelTime = System.Convert.ToInt32(laststatus[1]);
@@ -3097,8 +3088,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
         }
         private void GetFunTargetLastStatus()
@@ -3161,8 +3151,7 @@ namespace Evlavo
                     }
                     finally
                     {
-                        try { client.Close(); }
-                        catch { client.Abort(); }
+                        client.CloseOrAbort();
                     }
 
                     GetBalancePt();
@@ -3323,8 +3312,7 @@ namespace Evlavo
                     }
                     finally
                     {
-                        try { client.Close(); }
-                        catch { client.Abort(); }
+                        client.CloseOrAbort();
                     }
                 }
             }

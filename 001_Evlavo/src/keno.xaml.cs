@@ -228,8 +228,7 @@ namespace Evlavo
             {
                 // The client is closed in finally, so the connection is released whether GetAmount
                 // returned, returned empty or threw.
-                try { service.Close(); }
-                catch { service.Abort(); }
+                service.CloseOrAbort();
             }
             // funLoadImages has already called Close when it fails, so returning here keeps the
             // resets, timers and storyboards below from running on a window that is closing.

@@ -321,8 +321,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
         }
 
@@ -431,8 +430,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { client.Close(); }
-                    catch { client.Abort(); }
+                    client.CloseOrAbort();
                 }
 
             }

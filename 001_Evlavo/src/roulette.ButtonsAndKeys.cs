@@ -1123,8 +1123,7 @@ namespace Evlavo
                 finally
                 {
                     // Runs on every pass, including the passes that go on to retry.
-                    try { client.Close(); }
-                    catch { client.Abort(); }
+                    client.CloseOrAbort();
                 }
                 break;
             }

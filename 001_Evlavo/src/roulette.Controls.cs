@@ -757,8 +757,7 @@ namespace Evlavo
                         {
                             // The client is closed in finally so it is released whether or not the
                             // call succeeded.
-                            try { obj.Close(); }
-                            catch { obj.Abort(); }
+                            obj.CloseOrAbort();
                         }
                     }
                     // After this line laststatus[6] holds the local winning number.

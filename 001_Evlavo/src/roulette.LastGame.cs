@@ -88,8 +88,7 @@ namespace Evlavo
             }
             finally
             {
-                try { serviceverify.Close(); }
-                catch { serviceverify.Abort(); }
+                serviceverify.CloseOrAbort();
             }
 
             // In this path the 159 bet amounts are fields 7 to 165 of laststatus, in a fixed order
@@ -391,8 +390,7 @@ namespace Evlavo
             }
             finally
             {
-                try { serviceverify.Close(); }
-                catch { serviceverify.Abort(); }
+                serviceverify.CloseOrAbort();
             }
             flagupbetok = false;
             // winningvalue is not set in this method; it must be loaded before the call to pick

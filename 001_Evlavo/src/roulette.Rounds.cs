@@ -139,8 +139,7 @@ namespace Evlavo
             {
                 // Close runs even when the call above failed. If Close throws on a faulted WCF
                 // channel, the channel is aborted instead.
-                try { client.Close(); }
-                catch (Exception) { client.Abort(); }
+                client.CloseOrAbort();
             }
 
         }
@@ -217,8 +216,7 @@ namespace Evlavo
                 }
                 finally
                 {
-                    try { client.Close(); }
-                    catch (Exception) { client.Abort(); }
+                    client.CloseOrAbort();
                 }
 
             }

@@ -567,8 +567,7 @@ namespace Evlavo
             }
             finally
             {
-                try { client.Close(); }
-                catch { client.Abort(); }
+                client.CloseOrAbort();
             }
 
             // The wheel gets a new image and rotation transform, so rt has to be fetched again

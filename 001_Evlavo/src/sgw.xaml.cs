@@ -186,8 +186,7 @@ namespace Evlavo
             {
                 // The proxy is closed in finally, so the connection is released whether GetAmount
                 // succeeded or threw.
-                try { objBL.Close(); }
-                catch { objBL.Abort(); }
+                objBL.CloseOrAbort();
             }
 
             // funLoadImages has already called Close() when it returns false. Returning here keeps

@@ -11,6 +11,12 @@ namespace WpfApplication1.ServiceReference1 {
                 base(binding, remoteAddress) {
         }
         
+        /// <summary>Closes the client, or aborts it where Close throws, as it does on a faulted channel.</summary>
+        public void CloseOrAbort() {
+            try { Close(); }
+            catch { Abort(); }
+        }
+        
         public string GetData(int value) {
             return base.Channel.GetData(value);
         }
