@@ -174,11 +174,11 @@ namespace Evlavo
                 string blockbody="Full Name : " + txtFullName.Text + "\nMobile No. : " + txtMobileNo.Text
                     + "\nEmail ID : " + txtEmailID.Text+ "\nDetails : "+ txtDetails.Text+ "\n";
 
+                // The account the mail is sent with comes from the mailSettings in App.config.
                 SmtpClient smtpClient = new SmtpClient();
                 smtpClient.Host = "smtp.gmail.com";
                 smtpClient.Port = 587;
                 smtpClient.EnableSsl = true;
-                smtpClient.Credentials = new NetworkCredential("sender@mail.example", "<SMTP_PASSWORD>");
                 MailMessage message = new MailMessage();
                 message.To.Add("enquiry1@mail.example");
                 message.To.Add("enquiry2@mail.example");
