@@ -277,7 +277,16 @@ namespace Evlavo
                 timer_ptmsg.Start();
                 return false;
             }
-            if (Convert.ToInt32(this.txtamt.Text) == 0)
+            // An amount too large for an int is more than any balance allows.
+            int amount;
+            if (!int.TryParse(this.txtamt.Text, out amount))
+            {
+                Ptrmsg.Text = "Transfer Points Must Less than Points ";
+                this.txtamt.Text = string.Empty;
+                timer_ptmsg.Start();
+                return false;
+            }
+            if (amount == 0)
             {
                 Ptrmsg.Text = "Zero Points not allowed";
                 this.txtamt.Text = string.Empty;
