@@ -335,9 +335,9 @@ namespace Evlavo
             }
             else if ((mousept.X >= 850) && (mousept.X <= 950) && (mousept.Y >= 730) && (mousept.Y <= 760))
             {
-                // Log off only works when the session allows leaving a game or for the "ADMIM"
-                // designation exactly as written.
-                if ((Evlavo.App_Code.ClassSession.Gameexit == true) || (Evlavo.App_Code.ClassSession.Designation == "ADMIM"))
+                // Log off only works when the session allows leaving a game or for the "ADMIN"
+                // designation.
+                if ((Evlavo.App_Code.ClassSession.Gameexit == true) || (Evlavo.App_Code.ClassSession.Designation == "ADMIN"))
                 {
                     this.Cursor = System.Windows.Input.Cursors.Hand;
                     LogOff();
