@@ -654,7 +654,7 @@ namespace Evlavo
             {
                 msgtext = Sees.GetAmount(Evlavo.App_Code.ClassSession.Designation);
 
-                if (msgtext != string.Empty)
+                if (msgtext != string.Empty && msgtext.Trim() != "EXPIRED")
                 {
                     frm_Funrul.txtcredit.Text = msgtext;
                     // Each kept game window receives the same balance as text and as a double.
@@ -680,7 +680,7 @@ namespace Evlavo
                 }
                 else
                 {
-                    // Reached only with an empty reply, so this "EXPIRED" test can never match.
+                    // Reached with an empty or an "EXPIRED" reply; "EXPIRED" logs off.
                     if (msgtext.Trim() == "EXPIRED")
                     {
                         this.menumsg.Text = msgtext.ToString();
