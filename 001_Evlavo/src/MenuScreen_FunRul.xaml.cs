@@ -1349,21 +1349,16 @@ namespace Evlavo
                 frmTriplefun.Close();
                 frmAndarBahar.Close();
 
+                // The recreated windows are shown only when their game is chosen from the menu.
                 frm_FunTar = new funtarget2();
                 frm_FunTar.MenuForm = this;
-                // Each recreated window is shown modally, so the next one opens only after the
-                // previous one closes.
-                frm_FunTar.ShowDialog();
 
                 frm_Funrul = new roulette();
-                frm_Funrul.ShowDialog();
 
                 frmTriplefun = new TripleFun();
                 frmTriplefun.MenuForm = this;
-                frmTriplefun.ShowDialog();
 
                 frmAndarBahar = new AndarBahar();
-                frmAndarBahar.ShowDialog();
             }
 
         }
