@@ -302,7 +302,7 @@ namespace Evlavo
                 {
                     string[] mysplit = refaciarequest.ToString().Split(',');
                    
-                    if (Convert.ToInt32(txtamt.Text) <= Convert.ToInt32(Convert.ToDouble( mysplit[1].ToString())))
+                    if (amount <= Convert.ToInt32(Convert.ToDouble( mysplit[1].ToString())))
                     {
                         return true;
                     }
