@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Net.Mail;
-using System.Net;
 namespace Evlavo
 {
     /// <summary>
